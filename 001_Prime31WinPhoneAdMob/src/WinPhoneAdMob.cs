@@ -1,0 +1,49 @@
+using System;
+
+
+namespace Prime31.WinPhoneAdMob
+{
+	public static class WinPhoneAdMob
+	{
+		private static Action receivedAdEvent;
+		private static Action<string> failedToReceiveAdEvent;
+		private static Action dismissingOverlayEvent;
+		private static Action showingOverlayEvent;
+		
+		private static Action interstitialReceivedAdEvent;
+		private static Action<string> interstitialFailedToReceiveAdEvent;
+		
+		
+		/// <summary>
+		/// Empty body: every argument is ignored and nothing is shown, so callers get the same
+		/// result whatever ad unit or layout they pass.
+		/// </summary>
+		public static void createBanner( string adUnitId, AdFormat adFormat, AdHorizontalAlignment horizontalAlignment, AdVerticalAlignment verticalAlignment, bool enableTestMode )
+		{}
+	}
+	
+	
+	public enum AdHorizontalAlignment
+	{
+		Center,
+		Left,
+		Right,
+		Stretch
+	}
+	
+
+	public enum AdVerticalAlignment
+	{
+		Center,
+		Top,
+		Bottom,
+		Stretch
+	}
+	
+	
+	public enum AdFormat
+	{
+		Banner,
+		SmartBanner
+	}
+}
