@@ -14,12 +14,16 @@ namespace Prime31.WinPhoneAdMob
 		private static Action<string> interstitialFailedToReceiveAdEvent;
 		
 		
-		/// <summary>
-		/// Empty body: every argument is ignored and nothing is shown, so callers get the same
-		/// result whatever ad unit or layout they pass.
-		/// </summary>
 		public static void createBanner( string adUnitId, AdFormat adFormat, AdHorizontalAlignment horizontalAlignment, AdVerticalAlignment verticalAlignment, bool enableTestMode )
-		{}
+		{
+			PhoneAds.showBanner( adUnitId, adFormat, horizontalAlignment, verticalAlignment, enableTestMode );
+		}
+		
+		
+		public static void showInterstitialAd( string adUnitId )
+		{
+			PhoneAds.showInterstitial( adUnitId );
+		}
 	}
 	
 	

@@ -1,7 +1,7 @@
 using UnityEngine;
 using System.Collections;
-using P31;
-using P31.WP;
+using Prime31;
+using Prime31.WinPhoneAdMob;
 using System.Collections.Generic;
 
 public class GUIManager : MonoBehaviour {

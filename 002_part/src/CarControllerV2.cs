@@ -1,0 +1,6 @@
+using UnityEngine;
+
+public class CarControllerV2 : MonoBehaviour
+{
+	public bool driftMode;
+}
