@@ -39,20 +39,17 @@ public class GUIManager : MonoBehaviour {
 	
 	public void btnBack()
 	{
-		GameObject temp = navPanel.Pop();
-		temp.SetActive(false);
+		navPanel.Pop().SetActive(false);
 		showCurrentPanel();
 	}
 
 	public void  hideCurrentPanel()
 	{
-		GameObject temp = navPanel.Peek();
-		temp.SetActive(false);
+		navPanel.Peek().SetActive(false);
 	}
 	public void showCurrentPanel()
 	{
-		GameObject temp = navPanel.Peek();
-		temp.SetActive(true);
+		navPanel.Peek().SetActive(true);
 	}
 	public void openCarSelectScreen()
 	{
